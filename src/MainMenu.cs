@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class MainMenu : MonoBehaviour
+{
+	public static MainMenu instance;
+
+	public Text AmountText;
+
+	void Awake()
+	{
+		instance = this;
+	}
+}

@@ -1,0 +1,23 @@
+// Stand-in for the Simple Waypoint System's path mover: a straight path along the object's forward
+// direction stands in for the spline; no waypoints, tweens, loops or events.
+using UnityEngine;
+
+namespace SWS
+{
+	public class splineMove : MonoBehaviour
+	{
+		public float speed;
+		bool stopped;
+
+		void Update()
+		{
+			if (!stopped)
+				transform.localPosition += transform.TransformDirection(Vector3.forward) * speed;
+		}
+
+		public void Stop()
+		{
+			stopped = true;
+		}
+	}
+}
