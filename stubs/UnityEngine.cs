@@ -34,7 +34,7 @@ namespace UnityEngine
 		public static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			double half = angle * Math.PI / 360;
-			Vector3 v = axis * (float)(Math.Sin(half) / Math.Sqrt(Vector3.Dot(axis, axis)));
+			Vector3 v = axis * (float)Math.Sin(half);
 			return new Quaternion { x = v.x, y = v.y, z = v.z, w = (float)Math.Cos(half) };
 		}
 
@@ -156,11 +156,10 @@ namespace UnityEngine
 	{
 		internal static readonly List<SphereCollider> colliders = new List<SphereCollider>();
 
-		// Like Unity, a ray that starts inside a collider does not hit it.
+		// Like Unity, a ray that starts inside a collider does not hit it. Axes and directions come in as unit vectors.
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
 		{
 			hitInfo = default;
-			direction = direction * (1 / (float)Math.Sqrt(Vector3.Dot(direction, direction)));
 			foreach (SphereCollider sphere in colliders.Where(c => (layerMask & 1 << c.gameObject.layer) != 0))
 			{
 				Vector3 m = origin - sphere.transform.position;
