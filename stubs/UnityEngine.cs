@@ -156,7 +156,7 @@ namespace UnityEngine
 	{
 		internal static readonly List<SphereCollider> colliders = new List<SphereCollider>();
 
-		// Like Unity, a ray that starts inside a collider does not hit it. Axes and directions come in as unit vectors.
+		// A ray that misses has b * b < c. Like Unity, a ray that starts inside a collider does not hit it. Axes and directions come in as unit vectors.
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
 		{
 			hitInfo = default;
@@ -165,7 +165,7 @@ namespace UnityEngine
 				Vector3 m = origin - sphere.transform.position;
 				float b = Vector3.Dot(m, direction), c = Vector3.Dot(m, m) - sphere.radius * sphere.radius;
 				float distance = -b - (float)Math.Sqrt(b * b - c);
-				if (c > 0 && b < 0 && distance <= maxDistance && (hitInfo.collider == null || distance < hitInfo.distance))
+				if (c > 0 && b < 0 && b * b >= c && distance <= maxDistance && (hitInfo.collider == null || distance < hitInfo.distance))
 					hitInfo = new RaycastHit { collider = sphere, distance = distance };
 			}
 			return hitInfo.collider != null;
