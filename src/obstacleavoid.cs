@@ -133,13 +133,14 @@ public class obstacleavoid : MonoBehaviour {
 		}
 		if (raycasting == true)
 		 {
-			// Stop runs on every frame that has a hit. A SWS.splineMove must be on the same
-			// object.
-			GetComponent<SWS.splineMove>().Stop();
+			// Pause runs on every frame that has a hit, Resume on every clear frame. A
+			// SWS.splineMove must be on the same object.
+			GetComponent<SWS.splineMove>().Pause();
 			print ("ray true");
 			}
 		else {
 		rayInput = 0f;
+		GetComponent<SWS.splineMove>().Resume();
 		}
 			
 		}

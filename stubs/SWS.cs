@@ -15,9 +15,14 @@ namespace SWS
 				transform.localPosition += transform.TransformDirection(Vector3.forward) * speed;
 		}
 
-		public void Stop()
+		public void Pause()
 		{
 			stopped = true;
+		}
+
+		public void Resume()
+		{
+			stopped = false;
 		}
 	}
 }

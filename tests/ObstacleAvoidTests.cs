@@ -31,11 +31,13 @@ public class ObstacleAvoidTests
 	[Fact]
 	public void StopsBeforeAnObstacleAheadAndMovesOnAClearPath()
 	{
-		var (ahead, _) = Scene(new Vector3(0, 0, 5));
+		var (ahead, obstacle) = Scene(new Vector3(0, 0, 5));
 		Assert.False(Moves(ahead));
 		Assert.False(Moves(ahead));
 		Assert.True(ahead.tightTurn && ahead.tightTurn1);
 		Assert.False(ahead.wideTurn || ahead.wideTurn1 || ahead.sideTurn || ahead.sideTurn1);
+		obstacle.transform.localPosition += new Vector3(0, 0, 50);
+		Assert.True(Moves(ahead));
 
 		var (clear, _) = Scene(new Vector3(0, 0, 30));
 		Assert.True(Moves(clear));
