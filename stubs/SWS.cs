@@ -7,22 +7,22 @@ namespace SWS
 	public class splineMove : MonoBehaviour
 	{
 		public float speed;
-		bool stopped;
+		bool paused;
 
 		void Update()
 		{
-			if (!stopped)
+			if (!paused)
 				transform.localPosition += transform.TransformDirection(Vector3.forward) * speed;
 		}
 
 		public void Pause()
 		{
-			stopped = true;
+			paused = true;
 		}
 
 		public void Resume()
 		{
-			stopped = false;
+			paused = false;
 		}
 	}
 }
