@@ -27,10 +27,10 @@ public class obstacleavoid : MonoBehaviour {
 		// The ray origin takes x and z from the local position and y from the world position.
 		Vector3 vec = new Vector3(transform.localPosition.x, transform.position.y , transform.localPosition.z);
 		RaycastHit hit;
-		float rayInputRight = 0f;
-		float rayInputLeft = 0f;
-		float rayInputRight1 = 0f;
-		float rayInputLeft1 = 0f;
+		float rayInputWideRight = 0f;
+		float rayInputTightRight = 0f;
+		float rayInputWideLeft = 0f;
+		float rayInputTightLeft = 0f;
 		float rayInputSideRight = 0f;
 		float rayInputSideLeft = 0f;
 
@@ -53,33 +53,33 @@ public class obstacleavoid : MonoBehaviour {
 			Debug.DrawRay(vec, Quaternion.AngleAxis(25F, transform.up) * fwd * 10f, Color.red);
 			// The weight grows as the hit gets closer: a hit at 2.5 of 10 gives -0.375, and a hit
 			// at 10 gives 0.
-			rayInputRight = Mathf.Lerp(-0.5f, 0f, hit.distance / 10);
+			rayInputWideRight = Mathf.Lerp(-0.5f, 0f, hit.distance / 10);
 			wideTurn = true;
 		} else
 		{
-			rayInputRight = 0f;
+			rayInputWideRight = 0f;
 			wideTurn = false;
 		}
 
 		if (Physics.Raycast(vec,  Quaternion.AngleAxis(-25F, transform.up) * fwd, out hit, 10F, obstacleLayers)
 			&& hit.collider.isTrigger == false && hit.transform.root != transform) {
 			Debug.DrawRay(vec, Quaternion.AngleAxis(-25F, transform.up) * fwd  * 10f, Color.red);
-			rayInputRight1 = Mathf.Lerp(0.5f, 0f, hit.distance / 10);
+			rayInputWideLeft = Mathf.Lerp(0.5f, 0f, hit.distance / 10);
 			wideTurn1 = true;
 		} else
 		{
-			rayInputRight1 = 0f;
+			rayInputWideLeft = 0f;
 			wideTurn1 = false;
 		}
 
 		if (Physics.Raycast(vec,  Quaternion.AngleAxis(7F, transform.up) * fwd, out hit, 10F, obstacleLayers)
 			&& hit.collider.isTrigger == false && hit.transform.root != transform) {
 			Debug.DrawRay(vec, Quaternion.AngleAxis(7F, transform.up) * fwd  * 10f, Color.red);
-			rayInputLeft = Mathf.Lerp(-1f, 0f, hit.distance / 10);
+			rayInputTightRight = Mathf.Lerp(-1f, 0f, hit.distance / 10);
 			tightTurn = true;
 		} else
 		{
-			rayInputLeft = 0f;
+			rayInputTightRight = 0f;
 			tightTurn = false;
 
 		}
@@ -89,11 +89,11 @@ public class obstacleavoid : MonoBehaviour {
 		if (Physics.Raycast(vec,  Quaternion.AngleAxis(-7F, transform.up) * fwd, out hit, 20F, obstacleLayers)
 			&& hit.collider.isTrigger == false && hit.transform.root != transform) {
 			Debug.DrawRay(vec, Quaternion.AngleAxis(-7F, transform.up) * fwd * 10f, Color.red);
-			rayInputLeft1 = Mathf.Lerp(1f, 0f, hit.distance / 10);
+			rayInputTightLeft = Mathf.Lerp(1f, 0f, hit.distance / 10);
 			tightTurn1 = true;
 		} else
 		{
-			rayInputLeft1 = 0f;
+			rayInputTightLeft = 0f;
 			tightTurn1 = false;
 
 		}
