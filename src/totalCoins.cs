@@ -31,16 +31,16 @@ public class totalCoins : MonoBehaviour
 
 	}
 
-	public void AddAmount(int AddAmount)
+	public void AddAmount(int amount)
 	{
-		PlayerPrefs.SetInt("TotalAmount", PlayerPrefs.GetInt("TotalAmount", 0) + AddAmount);
+		PlayerPrefs.SetInt("TotalAmount", PlayerPrefs.GetInt("TotalAmount", 0) + amount);
 		UpdateAmount();
 	}
 
-	public void SubtractAmount(int SubtractAmount)
+	public void SubtractAmount(int amount)
 	{
 		// The result is not clamped, so subtracting more than the total stores a negative amount.
-		PlayerPrefs.SetInt("TotalAmount", totalAmount - SubtractAmount);
+		PlayerPrefs.SetInt("TotalAmount", totalAmount - amount);
 		UpdateAmount();
 	}
 }
